@@ -85,6 +85,8 @@ public class JobTests : GameTest
 		settings.mevcutMermi = 0;
 		Do("press Fire");
 		Assert.Single(UnityEngine.Object.FindObjectsOfType<AS_Bullet>());
+		Engine.Run(1f);
+		Assert.Empty(UnityEngine.Object.FindObjectsOfType<AS_Bullet>());
 		Do("key Escape");
 		Assert.Equal("Magaza", Application.loadedLevelName);
 	}

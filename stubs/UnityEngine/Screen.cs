@@ -3,8 +3,8 @@ namespace UnityEngine
 {
 	public static class Screen
 	{
-		public static int width { get; set; } = 1280;
+		public static int width { get { return 1280; } }
 
-		public static int height { get; set; } = 720;
+		public static int height { get { return 720; } }
 	}
 }
