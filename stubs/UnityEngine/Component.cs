@@ -20,11 +20,6 @@ namespace UnityEngine
 			return owner.GetComponent<T>();
 		}
 
-		public T[] GetComponentsInChildren<T>()
-		{
-			return owner.GetComponentsInChildren<T>();
-		}
-
 		internal Component CopyTo(GameObject target)
 		{
 			Component copy = (Component)MemberwiseClone();
