@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
-	static string shownScene;
+	static int shownLoads;
 	static readonly Dictionary<string, string> shownLabels = new Dictionary<string, string>();
 
 	public static void Main()
@@ -25,7 +25,7 @@ public static class Program
 
 	/// <summary>
 	/// press NAME, aim N, wait S, key Escape, load SCENE or set KEY VALUE; then a frame, and one more
-	/// after a scene loads, so that its scripts start before the next command.
+	/// after a scene loads, under any name, so that its scripts start before the next command.
 	/// </summary>
 	public static void Command(string line)
 	{
@@ -34,15 +34,21 @@ public static class Program
 		{
 			return;
 		}
-		string scene = Application.loadedLevelName;
+		int loads = Engine.LevelLoads;
 		switch (words[0])
 		{
 			case "press":
 				Press(words[1]);
 				break;
 			case "aim":
-				HedefAI animal = UnityEngine.Object.FindObjectsOfType<HedefAI>()[int.Parse(words[1]) - 1];
-				GameObject.FindGameObjectWithTag("Player").transform.LookAt(animal.transform.position);
+				HedefAI[] animals = UnityEngine.Object.FindObjectsOfType<HedefAI>();
+				int number = int.Parse(words[1]);
+				if (number < 1 || number > animals.Length)
+				{
+					Console.WriteLine("no animal " + number + " here");
+					break;
+				}
+				GameObject.FindGameObjectWithTag("Player").transform.LookAt(animals[number - 1].transform.position);
 				break;
 			case "wait":
 				Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
@@ -65,7 +71,7 @@ public static class Program
 				break;
 		}
 		Engine.Frame();
-		if (Application.loadedLevelName != scene)
+		if (Engine.LevelLoads != loads)
 		{
 			Engine.Frame();
 		}
@@ -88,15 +94,15 @@ public static class Program
 	}
 
 	/// <summary>
-	/// Prints the scene's name when it changes, and each shown label whose text changed.
+	/// Prints the scene's name when a scene loads, and each shown label whose text changed.
 	/// </summary>
 	static void Show()
 	{
-		if (Application.loadedLevelName != shownScene)
+		if (Engine.LevelLoads != shownLoads)
 		{
-			shownScene = Application.loadedLevelName;
+			shownLoads = Engine.LevelLoads;
 			shownLabels.Clear();
-			Console.WriteLine("== " + shownScene);
+			Console.WriteLine("== " + Application.loadedLevelName);
 		}
 		foreach (UILabel label in UnityEngine.Object.FindObjectsOfType<UILabel>())
 		{

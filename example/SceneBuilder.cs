@@ -88,7 +88,8 @@ public static class SceneBuilder
 		GameObject sayiSayar = Child(sayiSayarANA, "SayiSayar");
 		sayiSayar.AddComponent<AudioSource>();
 		sayiSayar.AddComponent<Animation>();
-		sayiSayar.AddComponent<SayiSayar>();
+		SayiSayar counter = sayiSayar.AddComponent<SayiSayar>();
+		counter.saymaSesi = counter.saymaSesiSon = new AudioClip();
 		GameObject popup = Child(sayiSayar, "Popup");
 		Label(popup, "sayiLBL");
 		Child(popup, "yildizSPR").AddComponent<UISprite>();
@@ -128,6 +129,7 @@ public static class SceneBuilder
 			hedef.satFiy = 100;
 			hedef.ilkCan = 100;
 			hedef.hedefAd = "Geyik";
+			hedef.vurulmaSesi = hedef.CanliSesi = hedef.dusmeSesi = new AudioClip();
 		}
 
 		GameObject scenery = new GameObject("Manzara") { tag = "_StatTAG" };

@@ -28,9 +28,10 @@ public class JobTests : GameTest
 	public void RetryReloadsTheLevelAndSuccessUnlocksTheNext()
 	{
 		Settings first = StartLevel();
-		Do("press Retry");
+		Do("press Retry", "press Fire");
 		Assert.True(first == null);
 		Assert.Equal("Seh_01", Application.loadedLevelName);
+		Assert.Single(UnityEngine.Object.FindObjectsOfType<AS_Bullet>());
 		Do("press Next");
 		Assert.Equal(1, PlayerPrefs.GetInt("enSonAcilan"));
 		Assert.Equal("Menu", Application.loadedLevelName);
@@ -136,7 +137,7 @@ public class JobTests : GameTest
 		animal.transform.position = start + new Vector3(0, 0, 20);
 		animal.GetComponent<AS_BulletHiter>().Hit();
 		Engine.Run(0.1f);
-		Assert.Single(animal.GetComponent<AudioSource>().oneShots);
+		Assert.NotNull(Assert.Single(animal.GetComponent<AudioSource>().oneShots).clip);
 		Assert.Equal("Geyik", Text("nguiCam", "HedefAd"));
 		Assert.Equal(0.4f, Find<SilahKontrol>().saglikSPR.fillAmount, 4);
 		Assert.Equal(40, animal.mevCan);
