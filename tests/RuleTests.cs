@@ -69,6 +69,19 @@ public class RuleTests : GameTest
 		Assert.Equal(standing, settings == null);
 	}
 
+	[Fact]
+	public void ShotAtADeadAnimalsBodyPaysNothing()
+	{
+		StartLevel();
+		AS_BulletHiter body = Animals()[0].GetComponent<AS_BulletHiter>();
+		body.Hit();
+		Engine.Run(1.1f);
+		body.Hit();
+		Engine.Run(1.1f);
+		Assert.Equal(100, PlayerPrefs.GetInt("totalXP"));
+		Assert.Equal("2", Text("nguiCam", "KalanZombie"));
+	}
+
 	[Theory]
 	[InlineData(MessageBoxType.YesNo, "Yes", 100f, "No", -100f, false)]
 	[InlineData(MessageBoxType.OnlyOk, "OK", 0f, null, 0f, false)]
