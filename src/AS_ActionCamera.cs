@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The action camera that the presets drive while a bullet flies. It follows ObjectFollowing while
 /// Follow is on and faces ObjectLookAt, or the look-at position where there is none. Its timers
-/// run in real seconds, so slow motion does not stretch them.
+/// run in real seconds, so slow motion does not stretch them; a pause stops them.
 /// </summary>
 [RequireComponent(typeof(Camera))]
 public class AS_ActionCamera : MonoBehaviour 
@@ -80,6 +80,11 @@ public class AS_ActionCamera : MonoBehaviour
 
 	void Update()
 	{
+		// Paused: the timers wait and the time scale is left alone.
+		if( Time.timeScale == 0 )
+		{
+			return;
+		}
 		if( slowTime > 0 )
 		{
 			slowTime -= Time.unscaledDeltaTime;

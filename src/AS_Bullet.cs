@@ -18,6 +18,11 @@ public class AS_Bullet : MonoBehaviour
 
 	void Update()
 	{
+		// Paused: the bullet neither flies nor calls the preset.
+		if( Time.timeScale == 0 )
+		{
+			return;
+		}
 		float step = Speed * Time.deltaTime;
 		AS_BulletHiter target = null;
 		Vector3 point = Vector3.zero;

@@ -146,6 +146,23 @@ public class RuleTests : GameTest
 		Assert.False(pause.pausePNL.activeSelf);
 	}
 
+	[Fact]
+	public void PauseHoldsADetectingBulletAndItsSlowMotionUntilResume()
+	{
+		StartLevel();
+		HedefAI animal = Animals()[0];
+		Do("aim 1", "press Fire");
+		RunUntil(() => Find<AS_ActionCamera>().Detected);
+		Do("press Pause", "wait 12");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(100, animal.mevCan);
+		Do("press Resume");
+		RunUntil(() => animal.mevCan <= 0);
+		RunUntil(() => Time.timeScale == 1);
+		Assert.True(animal.mevCan <= 0);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
 	[Theory]
 	[InlineData(4)]
 	[InlineData(7)]
