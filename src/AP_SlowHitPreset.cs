@@ -83,8 +83,6 @@ public class AP_SlowHitPreset : AS_ActionPreset
 			ActionCam.LengthOffset = 3f;
 		}
 
-		// The point passed to the base handler is scaled by 3, so base sees a different position
-		// than the one received here.
-		base.TargetHited( bullet , target , point * 3f );
+		base.TargetHited( bullet , target , point );
 	}
 }

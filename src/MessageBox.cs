@@ -72,7 +72,6 @@ public class MessageBox : MonoBehaviour {
 		infoSound	= Resources.Load("Sounds/click") as AudioClip;
 		questionSound = Resources.Load ("Sounds/alert") as AudioClip;
 		warningSound = Resources.Load ("Sounds/warning") as AudioClip;
-		warningSound = Resources.Load ("Sounds/stars") as AudioClip;
 
 		messageBox	= this.transform.FindChild ("Popup").gameObject;
 		
@@ -243,30 +242,32 @@ public class MessageBox : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The handler runs before Dismiss, and Dismiss goes through Show, which clears all handlers,
-	/// so each fires at most once per box.
+	/// The handler is taken before Dismiss, which goes through Show and clears all handlers, and runs
+	/// after it, so each fires at most once per box and a box that it opens stays shown.
 	/// </summary>
 	public static void Ok()
 	{
-		if (MessageBox.messageOk != null) {
+		System.Action ok = MessageBox.messageOk;
+		MessageBox.Dismiss ();
+		
+		if (ok != null) {
 			
-			MessageBox.messageOk.Invoke ();
+			ok.Invoke ();
 			
 		}
-		
-		MessageBox.Dismiss ();
 		
 	}
 	
 	public static void Cancel()
 	{
-		if (MessageBox.messageCancel != null) {
+		System.Action cancel = MessageBox.messageCancel;
+		MessageBox.Dismiss ();
+		
+		if (cancel != null) {
 			
-			MessageBox.messageCancel.Invoke ();
+			cancel.Invoke ();
 			
 		}
-		
-		MessageBox.Dismiss ();
 		
 	}
 	

@@ -15,7 +15,7 @@ public class Pause : MonoBehaviour {
 		
 		GetComponent<SilahKontrol>().ZoomBitir();
 		zoomKont.SetActive (false);
-		// A timeScale of 0 freezes the game. ResumeV sets it back to 1.
+		// A timeScale of 0 freezes the game. ResumeV and MenuV set it back to 1.
 		Time.timeScale = 0f;
 
 		// OK loads the shop scene, and Cancel resumes the game.
@@ -34,6 +34,7 @@ public class Pause : MonoBehaviour {
 	}
 	public void MenuV()
 	{
+		Time.timeScale = 1f;
 		Application.LoadLevel("Magaza");
 	}
 	public void QuitV()

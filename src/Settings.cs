@@ -60,7 +60,7 @@ public class Settings : MonoBehaviour
 		
 		
 		sahneNo = SahneNoBul();
-		toplamMermi = BolumMermiSayisi[PlayerPrefs.GetInt("secilenSilah")];
+		toplamMermi = BolumMermiSayisi[sahneNo];
 		mevcutMermi = toplamMermi;
 		kalanMermiLBL.text = toplamMermi.ToString();
 		
@@ -105,6 +105,7 @@ public class Settings : MonoBehaviour
 	void Update() {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
+            Time.timeScale = 1;
             LoadLevel("Magaza");
         }
     }
@@ -144,7 +145,6 @@ public class Settings : MonoBehaviour
 	public void BasardinBTN()
 	{
         kontrolPNL.SetActive(false);
-        kalanSure = 35;
 		if (kalanSure > 0 && kalanSure < basariSaniye[0])
 		{
 			kacYildiz = 0;
@@ -171,7 +171,7 @@ public class Settings : MonoBehaviour
 	
 	void FixedUpdate()
 	{
-		if (sureBittiBL == false)
+		if (sureBittiBL == false && mevcutZombie > 0)
 		{
 			KalanSure();
 		}

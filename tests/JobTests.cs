@@ -47,7 +47,7 @@ public class JobTests : GameTest
 		Assert.Equal("Player_2(Clone)", player.name);
 		Assert.NotNull(GameObject.FindGameObjectWithTag("durbunYeriTAG").transform.FindChild("Durbun_3(Clone)"));
 		Assert.Equal(Find<PlayerANA>().playerAltCLD.position + new Vector3(0, 2, 0), player.position);
-		Assert.Equal("10", Text("nguiCam", "KalanMermi"));
+		Assert.Equal("15", Text("nguiCam", "KalanMermi"));
 		Assert.Equal("3", Text("nguiCam", "KalanZombie"));
 		Assert.Equal("70", Text("nguiCam", "KalanSure"));
 		Assert.Equal("ReklamPRF(Clone)", Find<ReklamIsleri>().name);
@@ -152,17 +152,25 @@ public class JobTests : GameTest
 		Assert.True(animal == null);
 	}
 
-	[Fact]
-	public void LastAnimalDownCountsTheRewardAndReturnsToTheShop()
+	/// <summary>
+	/// Map 9 has 7 animals, 70 seconds and a prize of 1100; the win comes a second after the hits.
+	/// </summary>
+	[Theory]
+	[InlineData(50, 1100)]
+	[InlineData(20, 800)]
+	[InlineData(5, 600)]
+	public void LastAnimalDownCountsTheRewardAndReturnsToTheShop(int secondsLeft, int reward)
 	{
+		Do("set secilenMekan 9");
 		StartLevel();
+		RunUntil(() => Text("nguiCam", "KalanSure") == secondsLeft.ToString());
 		foreach (HedefAI animal in Animals())
 		{
 			animal.GetComponent<AS_BulletHiter>().Hit();
 		}
 		Engine.Run(4f);
-		Assert.Equal("200 xP", Text("Popup", "sayiLBL"));
-		Assert.Equal(3 * 100 + 200, PlayerPrefs.GetInt("totalXP"));
+		Assert.Equal(reward + " xP", Text("Popup", "sayiLBL"));
+		Assert.Equal(7 * 100 + reward, PlayerPrefs.GetInt("totalXP"));
 		Assert.Equal("Seh_01", Application.loadedLevelName);
 		Engine.Run(7.5f);
 		Assert.Equal("Magaza", Application.loadedLevelName);
@@ -201,6 +209,11 @@ public class JobTests : GameTest
 		Assert.True(settings.kontrolPNL.activeSelf);
 		Do("press Pause", "press Ok");
 		Assert.Equal("Magaza", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
+		StartLevel();
+		Do("press Pause", "key Escape");
+		Assert.Equal("Magaza", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -209,7 +222,7 @@ public class JobTests : GameTest
 		StartLevel();
 		int oks = 0;
 		MessageBox.Show("MBTIME", MessageBoxType.OkCancel, AlertType.Question);
-		MessageBox.messageOk += () => oks++;
+		MessageBox.messageOk += () => { oks++; MessageBox.Show("MBBULLET", MessageBoxType.OnlyOk, AlertType.Unlem); };
 		Transform popup = Find<MessageBox>().transform.FindChild("Popup");
 		Assert.Equal("Time is up!", Text("Popup", "Text"));
 		Assert.Equal("OK", Text("ButtonOk", "Text"));
@@ -218,7 +231,10 @@ public class JobTests : GameTest
 		Assert.Equal(-100f, popup.FindChild("ButtonCancel").localPosition.x);
 		Assert.Equal("mesaj_icon_soru", popup.FindChild("Icon").GetComponent<UISprite>().spriteName);
 		Assert.Equal("failSound", SoundManager.myAudio.clip.name);
-		Do("press Ok", "press Ok");
+		Do("press Ok");
+		Assert.Equal("Out of bullets!", Text("Popup", "Text"));
+		Assert.True(Find<MessageBox>().GetComponent<Animation>().IsPlaying("popupOpen"));
+		Do("press Ok");
 		Assert.Equal(1, oks);
 		Assert.True(Find<MessageBox>().GetComponent<Animation>().IsPlaying("popupClose"));
 	}
