@@ -13,7 +13,7 @@ public class HedefAI : MonoBehaviour
     public AudioClip CanliSesi;
     public int satFiy;
     Settings _Settings;
-    SilahKontrol _silahKonktrol;
+    SilahKontrol _silahKontrol;
     bool atesEdildiBL;
     bool yakinmiBL;
     bool yasiyorBL;
@@ -51,7 +51,7 @@ public class HedefAI : MonoBehaviour
 
         secilenSilah = PlayerPrefs.GetInt("secilenSilah");
         silahGucu = PlayerPrefs.GetInt("silahGucu");
-        _silahKonktrol = GameObject.FindGameObjectWithTag("nguiCam").GetComponent<SilahKontrol>();
+        _silahKontrol = GameObject.FindGameObjectWithTag("nguiCam").GetComponent<SilahKontrol>();
         // Health starts full from ilkCan each time the object spawns.
         mevCan = ilkCan;
 
@@ -210,7 +210,7 @@ public class HedefAI : MonoBehaviour
     {
         GetComponent<AudioSource>().PlayOneShot(vurulmaSesi);
         // The health bar receives the health from before this hit is subtracted.
-        _silahKonktrol.SaglikCubu(ilkCan, mevCan, silahGucu, hedefAd);
+        _silahKontrol.SaglikCubu(ilkCan, mevCan, silahGucu, hedefAd);
         mevCan -= silahGucu;
         if (mevCan <= 0)
         {
