@@ -92,10 +92,9 @@ public class Settings : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.2f);
 		
-		GameObject Durbun0 = Resources.Load("Durbun_PRF_"+secDurInt.ToString()) as GameObject ;
-		Durbun = Instantiate(Durbun0, transform.position, Quaternion.identity) as GameObject;
+		GameObject durbunPRF = Resources.Load("Durbun_PRF_"+secDurInt.ToString()) as GameObject ;
+		Durbun = Instantiate(durbunPRF, transform.position, Quaternion.identity) as GameObject;
 		Transform durbunYeri = GameObject.FindGameObjectWithTag("durbunYeriTAG").transform;
-		Vector3 drbYrRot = durbunYeri.rotation.eulerAngles;
 		
 		Durbun.transform.parent = durbunYeri;
 		Durbun.transform.localPosition = new Vector3(0, 0, 0);
@@ -227,35 +226,32 @@ public class Settings : MonoBehaviour
 		}
 	}
 	
-	int sA;
-	
 	private int SahneNoBul()
 	{
-		sA = PlayerPrefs.GetInt("secilenMekan");
-		return sA;
+		return PlayerPrefs.GetInt("secilenMekan");
 	}
 	
-	int satFiy1;
+	int satFiy;
 	float trnsArt;
 	
 	int totalXP;
 	int curXp;
 	
-	public void ArtixPlBL(int satFiy0)
+	public void ArtixPlBL(int gelenSatFiy)
 	{
-		satFiy1 = satFiy0;
+		satFiy = gelenSatFiy;
 		StartCoroutine("ArtixPlBLiE");
 	}
 	
 	IEnumerator ArtixPlBLiE()
 	{
 		totalXP = PlayerPrefs.GetInt("totalXP");
-		totalXP += satFiy1;
+		totalXP += satFiy;
 		PlayerPrefs.SetInt("totalXP", totalXP);
-		curXp += satFiy1;
+		curXp += satFiy;
 		
 		artiXPLBL.enabled = true;
-		artiXPLBL.text = "+"+ satFiy1 + "xP";
+		artiXPLBL.text = "+"+ satFiy + "xP";
 		while(true)
 		{
 			
