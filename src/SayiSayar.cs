@@ -86,9 +86,9 @@ public class SayiSayar : MonoBehaviour {
 	int secilenMekan;
 	
 	
-	public static void DoCoroutine(int a){
+	public static void DoCoroutine(int kacYildiz){
 		
-		instance.StartCoroutine(instance.SayIE(a));
+		instance.StartCoroutine(instance.SayIE(kacYildiz));
 
 	}
 	
@@ -174,9 +174,9 @@ public class SayiSayar : MonoBehaviour {
 		else
 						gelenObj.GetComponent<UISprite> ().enabled	= true;
 
-		GameObject gelenObj2	=	(GameObject)Instantiate (gelenObj, gelenObj.transform.position, Quaternion.identity);
-		gelenObj2.transform.parent	 	= gelenObj.transform.parent;
-		gelenObj2.transform.localScale	= gelenObj.transform.localScale;
+		GameObject kopyaObj	=	(GameObject)Instantiate (gelenObj, gelenObj.transform.position, Quaternion.identity);
+		kopyaObj.transform.parent	 	= gelenObj.transform.parent;
+		kopyaObj.transform.localScale	= gelenObj.transform.localScale;
 
 		saniyeSay = 0;
 				
@@ -191,17 +191,17 @@ public class SayiSayar : MonoBehaviour {
 			saniyeSay += Time.deltaTime;
 			yield return new WaitForSeconds(Time.deltaTime);
 			
-				Vector3 locS	=	gelenObj2.transform.localScale;
+				Vector3 locS	=	kopyaObj.transform.localScale;
 				// All three axes use the x scale, so the copy grows evenly.
-				gelenObj2.transform.localScale = new Vector3(locS.x + s0/20, locS.x + s0/20, locS.x + s0/20);
+				kopyaObj.transform.localScale = new Vector3(locS.x + s0/20, locS.x + s0/20, locS.x + s0/20);
 
-			if(gelenObj2.GetComponent<UILabel>()){
+			if(kopyaObj.GetComponent<UILabel>()){
 				
-				gelenObj2.GetComponent<UILabel>().color		= new Color(1f,1f,1f, 1 - s0 * 2);
+				kopyaObj.GetComponent<UILabel>().color		= new Color(1f,1f,1f, 1 - s0 * 2);
 				
 			}else{
 
-				gelenObj2.GetComponent<UISprite>().color		= new Color(1f,1f,1f, 1 - s0 * 2);
+				kopyaObj.GetComponent<UISprite>().color		= new Color(1f,1f,1f, 1 - s0 * 2);
 
 			}
 
