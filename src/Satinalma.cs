@@ -11,8 +11,6 @@ public class Satinalma : MonoBehaviour {
     public Transform loadANA;
     public GameObject faceBTN;
     public GameObject tweetBTN;
-    private int fP;
-    private int tP;
 
 
     private string[] iosProductIds = new string[] {
@@ -122,9 +120,7 @@ public class Satinalma : MonoBehaviour {
     }
 
     void FacePaylas() {
-
-        fP = PlayerPrefs.GetInt("facePaylas");
-        if (fP != 1)
+        if (PlayerPrefs.GetInt("facePaylas") != 1)
         {
             Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=https://itunes.apple.com/us/app/wild-hunter/id000000000?l=tr&ls=1&mt=8");  
             PlayerPrefs.SetInt("facePaylas", 1);
@@ -135,8 +131,7 @@ public class Satinalma : MonoBehaviour {
 
     public void TwitPaylas()
     {
-        tP = PlayerPrefs.GetInt("tweetPaylas");
-        if (tP != 1)
+        if (PlayerPrefs.GetInt("tweetPaylas") != 1)
         {
             Application.OpenURL("http://twitter.com/home?status=https://itunes.apple.com/us/app/wild-hunter/id000000000?l=tr&ls=1&mt=8");
             PlayerPrefs.SetInt("tweetPaylas", 1);
