@@ -13,23 +13,23 @@ public class UIViewport : MonoBehaviour
     {
         if ((this.topLeft != null) && (this.bottomRight != null))
         {
-            Vector3 vector = this.sourceCamera.WorldToScreenPoint(this.topLeft.position);
-            Vector3 vector2 = this.sourceCamera.WorldToScreenPoint(this.bottomRight.position);
+            Vector3 topLeftPoint = this.sourceCamera.WorldToScreenPoint(this.topLeft.position);
+            Vector3 bottomRightPoint = this.sourceCamera.WorldToScreenPoint(this.bottomRight.position);
             // This is a normalized viewport from the corners' screen points. For example, on
             // 1000x800 with topLeft at (100,600) and bottomRight at (500,200), the result is x
             // 0.1, y 0.25, w 0.4, h 0.5.
-            Rect rect = new Rect(vector.x / ((float) Screen.width), vector2.y / ((float) Screen.height), (vector2.x - vector.x) / ((float) Screen.width), (vector.y - vector2.y) / ((float) Screen.height));
+            Rect rect = new Rect(topLeftPoint.x / Screen.width, bottomRightPoint.y / Screen.height, (bottomRightPoint.x - topLeftPoint.x) / Screen.width, (topLeftPoint.y - bottomRightPoint.y) / Screen.height);
             // The size follows the rect height so the world scale stays constant. For example,
             // fullSize 1 and height 0.5 give 0.5.
-            float x = this.fullSize * rect.height;
+            float size = this.fullSize * rect.height;
             // The camera is assigned only when a value changes.
             if (rect != this.mCam.rect)
             {
                 this.mCam.rect = rect;
             }
-            if (this.mCam.orthographicSize != x)
+            if (this.mCam.orthographicSize != size)
             {
-                this.mCam.orthographicSize = x;
+                this.mCam.orthographicSize = size;
             }
         }
     }
