@@ -57,16 +57,16 @@ public class InfraDene : MonoBehaviour {
 				
 				GetComponent<PP_LightWave>().enabled = true;
 				
-				foreach( Renderer _heDe in _hedef.GetComponentsInChildren<Renderer>() ){
+				foreach( Renderer hedefRenderer in _hedef.GetComponentsInChildren<Renderer>() ){
 					// Renderers on objects named "golge" keep their shader and colour.
-					if(_heDe.gameObject.name != "golge"){
-						_heDe.material.shader	= DifKirmizi;
-						_heDe.material.SetColor ("_Color", Mavi);
+					if(hedefRenderer.gameObject.name != "golge"){
+						hedefRenderer.material.shader	= DifKirmizi;
+						hedefRenderer.material.SetColor ("_Color", Mavi);
 					}
 				}
-				foreach( Renderer _heSt in _stat.GetComponentsInChildren<Renderer>() ){
+				foreach( Renderer statRenderer in _stat.GetComponentsInChildren<Renderer>() ){
 					
-					_heSt.material.color		=	new Color(0.2f, 0.2f, 0.2f);
+					statRenderer.material.color		=	new Color(0.2f, 0.2f, 0.2f);
 					
 				}
 				
@@ -76,15 +76,15 @@ public class InfraDene : MonoBehaviour {
 				GetComponent<ColorCorrectionEffect>().enabled = true;
 				GetComponent<ColorCorrectionEffect>().textureRamp = _ramp;
 				
-				foreach( Renderer _heDe in _hedef.GetComponentsInChildren<Renderer>() ){
-					if(_heDe.gameObject.name != "golge"){
-						_heDe.material.shader	= DifKirmizi;
-						_heDe.material.SetColor ("_Color", Mavi);
+				foreach( Renderer hedefRenderer in _hedef.GetComponentsInChildren<Renderer>() ){
+					if(hedefRenderer.gameObject.name != "golge"){
+						hedefRenderer.material.shader	= DifKirmizi;
+						hedefRenderer.material.SetColor ("_Color", Mavi);
 					}
 				}
-				foreach( Renderer _heSt in _stat.GetComponentsInChildren<Renderer>() ){
+				foreach( Renderer statRenderer in _stat.GetComponentsInChildren<Renderer>() ){
 					
-					_heSt.material.color		=	new Color(0.2f, 0.2f, 0.2f);
+					statRenderer.material.color		=	new Color(0.2f, 0.2f, 0.2f);
 					
 				}
 				
@@ -102,15 +102,15 @@ public class InfraDene : MonoBehaviour {
 		// only they are restored.
 		if (secilenDurbun >= 5) {
 						
-			foreach( Renderer _heDe in _hedef.GetComponentsInChildren<Renderer>() ){
-				if(_heDe.gameObject.name != "golge"){
-					_heDe.material.shader	= DifNormal;
-					_heDe.material.color		=	new Color(0.5f, 0.5f, 0.5f);
+			foreach( Renderer hedefRenderer in _hedef.GetComponentsInChildren<Renderer>() ){
+				if(hedefRenderer.gameObject.name != "golge"){
+					hedefRenderer.material.shader	= DifNormal;
+					hedefRenderer.material.color		=	new Color(0.5f, 0.5f, 0.5f);
 				}
 			}
-			foreach( Renderer _heSt in _stat.GetComponentsInChildren<Renderer>() ){
+			foreach( Renderer statRenderer in _stat.GetComponentsInChildren<Renderer>() ){
 				
-				_heSt.material.color		=	new Color(0.5f, 0.5f, 0.5f);
+				statRenderer.material.color		=	new Color(0.5f, 0.5f, 0.5f);
 				
 			}
 			
