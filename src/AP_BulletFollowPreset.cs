@@ -43,9 +43,9 @@ public class AP_BulletFollowPreset : AS_ActionPreset
 			ActionCam.ObjectLookAt = bullet.gameObject;
 			ActionCam.ObjectFollowing = bullet.gameObject;
 			ActionCam.Follow = true;
+			// The camera sits one unit to the right of the bullet and two units behind it.
 			ActionCam.SetPosition( ( bullet.transform.position + bullet.transform.right - ( bullet.transform.forward * 2f ) ) , false );
 			ActionCam.ActionBullet( 10f );
-			// The camera sits one unit to the right of the bullet and two units behind it.
 			ActionCam.SlowmotionNow( 0.1f , 10f );
 		}
 
